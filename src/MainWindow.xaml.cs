@@ -19,7 +19,7 @@ using System.Collections.Concurrent;
 using System.Windows.Documents;
 using static System.Windows.Threading.DispatcherTimer;
 using System.Windows.Controls.Primitives;
-using static System.Windows.Media.ColorConvertedBitmap;
+using static System.Windows.Media.Imaging.ColorConvertedBitmap;
 using System.Net.Security;
 
 
@@ -1469,6 +1469,7 @@ namespace JallaTia
                 Label1701Pralinen.Content = "Pralinen";
                 // Guild bonus item texts only; the switch in Berechnungen1701 goes by index, so
                 // renaming these never changes which good gets the bonus.
+                Cb1_0.Content = "keine";
                 Cb1_1.Content = "Fisch";
                 Cb1_2.Content = "Stoffe";
                 Cb1_3.Content = "Alkohol";
@@ -1532,7 +1533,7 @@ namespace JallaTia
                 Label1701Alkohol.Content = "Beer";
                 Label1701Aristokraten.Content = "Aristocrats";
                 Label1701Bewohner.Content = "Inhabitants:";
-                Label1701Buerger.Content = "Settlers";
+                Label1701Buerger.Content = "Citizens";
                 Label1701GildenhausBonus.Content = "Guild hall bonus";
                 Label1701Hauser.Content = "Houses:";
                 Label1701Kaufleute.Content = "Merchants";

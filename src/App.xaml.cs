@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace JallaTia
+{
+    public partial class App : Application
+    {
+    }
+}
