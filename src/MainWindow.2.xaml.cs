@@ -121,69 +121,69 @@ namespace JallaTia {
         /// *cal fields.
         /// </summary>
         void CalculateAnno1701(object sender, RoutedEventArgs e) {
-            EingabeAuslesen1701();
+            if (!EingabeAuslesen1701()) return;
             Berechnungen1701();
             AusgabeWerte1701();
         }
 
-        void EingabeAuslesen1701() {
+        bool EingabeAuslesen1701() {
             try {  //checks for variable types and enters them
                 if (Double.TryParse(Pioniere1701Box.Text, out double double_Result_Check)) {
-                    Pioniere1701 = Convert.ToInt32(Pioniere1701Box.Text);
+                    Pioniere1701 = Convert.ToInt32(double_Result_Check);
                 }
                 else {
                     Pioniere1701 = 0;
                 }
                 if (Double.TryParse(Siedler1701Box.Text, out double check)) {
-                    Siedler1701 = Convert.ToInt32(Siedler1701Box.Text);
+                    Siedler1701 = Convert.ToInt32(check);
                 }
                 else {
                     Siedler1701 = 0;
                 }
                 if (Double.TryParse(Buerger1701Box.Text, out double _check)) {
-                    Buerger1701 = Convert.ToInt32(Buerger1701Box.Text);
+                    Buerger1701 = Convert.ToInt32(_check);
                 }
                 else {
                     Buerger1701 = 0;
                 }
                 if (Double.TryParse(Kaufleute1701Box.Text, out double __check)) {
-                    Kaufleute1701 = Convert.ToInt32(Kaufleute1701Box.Text);
+                    Kaufleute1701 = Convert.ToInt32(__check);
                 }
                 else {
                     Kaufleute1701 = 0;
                 }
                 if (Double.TryParse(Aristokraten1701Box.Text, out double ___check)) {
-                    Aristokraten1701 = Convert.ToInt32(Aristokraten1701Box.Text);
+                    Aristokraten1701 = Convert.ToInt32(___check);
                 }
                 else {
                     Aristokraten1701 = 0;
                 }
                 if (Double.TryParse(PioniereHaus1701Box.Text, out double ____check)) {
-                    Pionierhaus1701 = Convert.ToInt32(PioniereHaus1701Box.Text);
+                    Pionierhaus1701 = Convert.ToInt32(____check);
                 }
                 else {
                     Pionierhaus1701 = 0;
                 }
                 if (Double.TryParse(SiedlerHaus1701Box.Text, out double _____check)) {
-                    Siedlerhaus1701 = Convert.ToInt32(SiedlerHaus1701Box.Text);
+                    Siedlerhaus1701 = Convert.ToInt32(_____check);
                 }
                 else {
                     Siedlerhaus1701 = 0;
                 }
                 if (Double.TryParse(BuergerHaus1701Box.Text, out double ______check)) {
-                    Buergerhaus1701 = Convert.ToInt32(BuergerHaus1701Box.Text);
+                    Buergerhaus1701 = Convert.ToInt32(______check);
                 }
                 else {
                     Buergerhaus1701 = 0;
                 }
                 if (Double.TryParse(KaufleuteHaus1701Box.Text, out double _______check)) {
-                    Kaufleutehaus1701 = Convert.ToInt32(KaufleuteHaus1701Box.Text);
+                    Kaufleutehaus1701 = Convert.ToInt32(_______check);
                 }
                 else {
                     Kaufleutehaus1701 = 0;
                 }
                 if (Double.TryParse(AristokratenHaus1701Box.Text, out double ________check)) {
-                    Aristokratenhaus1701 = Convert.ToInt32(AristokratenHaus1701Box.Text);
+                    Aristokratenhaus1701 = Convert.ToInt32(________check);
                 }
                 else {
                     Aristokratenhaus1701 = 0;
@@ -191,7 +191,9 @@ namespace JallaTia {
             }
             catch (Exception exc) {
                 MessageBox.Show(exc.Message);
+                return false;
             }
+            return true;
         }
         /// <summary>
         /// Turns people into tons per good, applies the bonuses, and writes the building text for
@@ -303,9 +305,9 @@ namespace JallaTia {
             // Walfänger line divides by 3 again, so that count stays whole.
             Backhaeuser = Math.Ceiling(Lampencal / 2) * 3;
             Weizen2 = Math.Ceiling(Nahrungcal / 6);
-            // With 5 t Schmuck this gives Ceiling(1.25) = 2. The check below raises a result of 1
-            // to 2, so Goldschmiede / 2 for the mines is always a whole number.
-            Goldschmiede = Math.Ceiling(Schmuckcal / 4);
+            // Schmuck comes in steps of two: 5 t gives Ceiling(0.625) * 2 = 2, so Goldschmiede / 2
+            // for the mines is always a whole number.
+            Goldschmiede = Math.Ceiling(Schmuckcal / 8) * 2;
             // Parfum rounds up to blocks of 6. For example, 3 t gives Ceiling(0.25) * 6 = 6. This
             // keeps Veilchenplantagen / 2 and / 6 whole in the Parfum line.
             Veilchenplantagen = Math.Ceiling(Parfumcal / 12) * 6;
@@ -352,8 +354,7 @@ namespace JallaTia {
             Tabakwaren1701.Text = string.Format("{0}x Tabakverarbeitungen + {1} Tabakplantagen", Kaffeeplantagen, Kaffeeplantagen * 2);
             Lampenoel1701.Text = string.Format("{0}x Transiedereien + {1} Walfänger", Backhaeuser, Backhaeuser/3);
             Pralinen1701.Text = string.Format("{0}x Konfiserien + {1} Kakaoplantagen + {2} Imkereien", Konditoreien, Konditoreien * 2, Konditoreien * 2);
-            // The two mine counts are half the Goldschmiede count. They stay whole only because
-            // the count was raised to at least 2 above.
+            // The two mine counts are half the Goldschmiede count, which is always even.
             Schmuck1701.Text = string.Format("{0}x Goldschmiede + {1} Goldmine  + {2} Edelsteinmine", Goldschmiede, Goldschmiede / 2, Goldschmiede / 2);
             Parfum1701.Text = string.Format("{0}x Parfümerien + {1} Ambraproduktionen + {2} Walfänger + {3} Gewächshäuser", Veilchenplantagen, Veilchenplantagen / 2, Veilchenplantagen / 6, Veilchenplantagen * 2);
         }
@@ -557,92 +558,92 @@ namespace JallaTia {
         //Anno 1404 code
 
         void CalculateAnno1404(object sender, RoutedEventArgs e) {
-            WerteAuslesen1404();
+            if (!WerteAuslesen1404()) return;
             Anno1404Berechnungen();
             Anno1404WerteAusgeben();
         }
-        void WerteAuslesen1404() {
+        bool WerteAuslesen1404() {
             try {
                 if (Double.TryParse(Bettler1404Box.Text, out double _double)) {
-                    Bettler1404 = Convert.ToInt32(Bettler1404Box.Text);
+                    Bettler1404 = Convert.ToInt32(_double);
                 }
                 else {
                     Bettler1404 = 0;
                 }
                 if (Double.TryParse(Bauern1404Box.Text, out double manderveranana)) {
-                    Bauern1404 = Convert.ToInt32(Bauern1404Box.Text);
+                    Bauern1404 = Convert.ToInt32(manderveranana);
                 }
                 else {
                     Bauern1404 = 0;
                 }
                 if (Double.TryParse(Buerger1404Box.Text, out double manderveranan)) {
-                    Buerger1404 = Convert.ToInt32(Buerger1404Box.Text);
+                    Buerger1404 = Convert.ToInt32(manderveranan);
                 }
                 else {
                     Buerger1404 = 0;
                 }
                 if (Double.TryParse(Patrizier1404Box.Text, out double mander)) {
-                    Patrizier1404 = Convert.ToInt32(Patrizier1404Box.Text);
+                    Patrizier1404 = Convert.ToInt32(mander);
                 }
                 else {
                     Patrizier1404 = 0;
                 }
                 if (Double.TryParse(Adlige1404Box.Text, out double mande)) {
-                    Adlige1404 = Convert.ToInt32(Adlige1404Box.Text);
+                    Adlige1404 = Convert.ToInt32(mande);
                 }
                 else {
                     Adlige1404 = 0;
                 }
                 if (Double.TryParse(Nomaden1404Box.Text, out double mand)) {
-                    Nomaden1404 = Convert.ToInt32(Nomaden1404Box.Text);
+                    Nomaden1404 = Convert.ToInt32(mand);
                 }
                 else {
                     Nomaden1404 = 0;
                 }
                 if (Double.TryParse(Gesandte1404Box.Text, out double man)) {
-                    Gesandte1404 = Convert.ToInt32(Gesandte1404Box.Text);
+                    Gesandte1404 = Convert.ToInt32(man);
                 }
                 else {
                     Gesandte1404 = 0;
                 }
                 if (Double.TryParse(BettlerHaus1404Box.Text, out double ma)) {
-                    Bettlerhaus = Convert.ToInt32(BettlerHaus1404Box.Text);
+                    Bettlerhaus = Convert.ToInt32(ma);
                 }
                 else {
                     Bettlerhaus = 0;
                 }
                 if (Double.TryParse(BauernHaus1404Box.Text, out double m)) {
-                    BauerHaus1404 = Convert.ToInt32(BauernHaus1404Box.Text);
+                    BauerHaus1404 = Convert.ToInt32(m);
                 }
                 else {
                     BauerHaus1404 = 0;
                 }
                 if (Double.TryParse(BuergerHaus1404Box.Text, out double lol)) {
-                    BuergerHaus1404 = Convert.ToInt32(BuergerHaus1404Box.Text);
+                    BuergerHaus1404 = Convert.ToInt32(lol);
                 }
                 else {
                     BuergerHaus1404 = 0;
                 }
                 if (Double.TryParse(PatrizierHaus1404Box.Text, out double kek)) {
-                    PatrizierHaus1404 = Convert.ToInt32(PatrizierHaus1404Box.Text);
+                    PatrizierHaus1404 = Convert.ToInt32(kek);
                 }
                 else {
                     PatrizierHaus1404 = 0;
                 }
                 if (Double.TryParse(AdligeHaus1404Box.Text, out double k)) {
-                    AdligeHaus1404 = Convert.ToInt32(AdligeHaus1404Box.Text);
+                    AdligeHaus1404 = Convert.ToInt32(k);
                 }
                 else {
                     AdligeHaus1404 = 0;
                 }
                 if (Double.TryParse(NomadenHaus1404Box.Text, out double lool)) {
-                    NomadenHaus1404 = Convert.ToInt32(NomadenHaus1404Box.Text);
+                    NomadenHaus1404 = Convert.ToInt32(lool);
                 }
                 else {
                     NomadenHaus1404 = 0;
                 }
                 if (Double.TryParse(GesandteHaus1404Box.Text, out double okk)) {
-                    GesandteHaus1404 = Convert.ToInt32(GesandteHaus1404Box.Text);
+                    GesandteHaus1404 = Convert.ToInt32(okk);
                 }
                 else {
                     GesandteHaus1404 = 0;
@@ -650,7 +651,9 @@ namespace JallaTia {
             }
             catch (Exception exc) {
                 MessageBox.Show(exc.Message);
+                return false;
             }
+            return true;
         }
         /// <summary>
         /// The house counts are added onto the entered people, so this must follow

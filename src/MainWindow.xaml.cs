@@ -206,65 +206,64 @@ namespace JallaTia
             // Click handler of the 1701 calculate button, and the order of the three calls
             // matters. Reading fills the resident and house fields. The computation adds house
             // residents, applies bonuses and writes the building texts. Output then formats the
-            // consumption fields that were just computed.
-            EingabeAuslesen1701();
+            // consumption fields that were just computed. A failed read stops here.
+            if (!EingabeAuslesen1701()) return;
             Berechnungen1701();
             AusgabeWerte1701();
         }
         /// <summary>
         /// Parses each 1701 box into its field. Text that is not a number, including an empty box,
-        /// becomes 0. A number is stored through Convert.ToInt32 on the original text, so text with
-        /// decimals throws. The catch then reports it, and the boxes after it keep their values
-        /// from the previous run.
+        /// becomes 0. A number is stored through Convert.ToInt32 on the parsed value, which rounds
+        /// decimals. A number too large for an int throws; the catch reports it and returns false.
         /// </summary>
-        private void EingabeAuslesen1701()
+        private bool EingabeAuslesen1701()
         {
             try
             {
-                // Receives only the TryParse result and is never used for the stored value, which
-                // comes from the integer conversion.
+                // Receives the TryParse result, which the integer conversion then rounds.
                 Double AnnoInt = 0;
 
                 if (Double.TryParse(Pioniere1701Box.Text, out AnnoInt))
-                { Pioniere1701 = Convert.ToInt32(Pioniere1701Box.Text); }          //Einwohnereingabe in die Variablen Pioniere, Siedler, Bürger, Kaufleute und Aristokraten
+                { Pioniere1701 = Convert.ToInt32(AnnoInt); }          //Einwohnereingabe in die Variablen Pioniere, Siedler, Bürger, Kaufleute und Aristokraten
                 else{ Pioniere1701 = 0; }
                 if (Double.TryParse(Siedler1701Box.Text, out AnnoInt))
-                { Siedler1701 = Convert.ToInt32(Siedler1701Box.Text); }
+                { Siedler1701 = Convert.ToInt32(AnnoInt); }
                 else { Siedler1701 = 0; }
                 if (Double.TryParse(Buerger1701Box.Text, out AnnoInt))
-                { Buerger1701 = Convert.ToInt32(Buerger1701Box.Text); }
+                { Buerger1701 = Convert.ToInt32(AnnoInt); }
                 else { Buerger1701 = 0; }
                 if (Double.TryParse(Kaufleute1701Box.Text, out AnnoInt))
-                { Kaufleute1701 = Convert.ToInt32(Kaufleute1701Box.Text); }
+                { Kaufleute1701 = Convert.ToInt32(AnnoInt); }
                 else { Kaufleute1701 = 0; }
                 if (Double.TryParse(Aristokraten1701Box.Text, out AnnoInt))
-                { Aristokraten1701 = Convert.ToInt32(Aristokraten1701Box.Text); }
+                { Aristokraten1701 = Convert.ToInt32(AnnoInt); }
                 else { Aristokraten1701 = 0; }
 
                 // The house column is read with the same check-then-convert pattern as the
                 // resident column above.
                 if (Double.TryParse(PioniereHaus1701Box.Text, out AnnoInt))
-                { Pionierhaus1701 = Convert.ToInt32(PioniereHaus1701Box.Text); }          //Haus eingabe in die Variablen Pionierhaus, Siedlerhaus, Buergerhaus, kaufleutehaus und Aristokratenhaus
+                { Pionierhaus1701 = Convert.ToInt32(AnnoInt); }          //Haus eingabe in die Variablen Pionierhaus, Siedlerhaus, Buergerhaus, kaufleutehaus und Aristokratenhaus
                 else { Pionierhaus1701 = 0; }
                 if (Double.TryParse(SiedlerHaus1701Box.Text, out AnnoInt))
-                { Siedlerhaus1701 = Convert.ToInt32(SiedlerHaus1701Box.Text); }
+                { Siedlerhaus1701 = Convert.ToInt32(AnnoInt); }
                 else { Siedlerhaus1701 = 0; }
                 if (Double.TryParse(BuergerHaus1701Box.Text, out AnnoInt))
-                { Buergerhaus1701 = Convert.ToInt32(BuergerHaus1701Box.Text); }
+                { Buergerhaus1701 = Convert.ToInt32(AnnoInt); }
                 else { Buergerhaus1701 = 0; }
                 if (Double.TryParse(KaufleuteHaus1701Box.Text, out AnnoInt))
-                { Kaufleutehaus1701 = Convert.ToInt32(KaufleuteHaus1701Box.Text); }
+                { Kaufleutehaus1701 = Convert.ToInt32(AnnoInt); }
                 else { Kaufleutehaus1701 = 0; }
                 if (Double.TryParse(AristokratenHaus1701Box.Text, out AnnoInt))
-                { Aristokratenhaus1701 = Convert.ToInt32(AristokratenHaus1701Box.Text); }
+                { Aristokratenhaus1701 = Convert.ToInt32(AnnoInt); }
                 else { Aristokratenhaus1701 = 0; }
             }
             catch (Exception ex)
             {
-                // Shows the exception text. The caller still runs Berechnungen1701 afterwards with
-                // whatever the fields hold at that point.
+                // Shows the exception text, and the caller then skips the calculation.
                 MessageBox.Show(ex.Message);
+                return false;
             }
+            return true;
         }
         /// <summary>
         /// Turns the resident totals into consumption, applies the guild bonus and the research
@@ -398,9 +397,9 @@ namespace JallaTia
             // windmills and 8 wheat farms.
             NahrungGeb3 = Math.Ceiling((Nahrungcal / 6));   //soviele Windmühlen für den Brotbedarf. Eine Windmühle liefert für 6 Brotfabriken Mehl
             PralinenGeb = Math.Ceiling((Pralinencal / 2)); //soviele Pralinenfabriken für den Pralinenbedarf. 1 Schokolade von 2 Kakaoplantagen (1 Bienenstock liefert Honig für 2 Plantagen)
-            // Jewellery divides by 4 with no further factor. The minimum check below lifts a count
-            // of one to two, so the mine counts, which are half of it, are at least one.
-            SchmuckGeb1 = Math.Ceiling((Schmuckcal / 4));
+            // Jewellery divides by 4 and is counted in steps of two, ceil(x / 8) × 2, so the mine
+            // counts, which are half of it, are whole. For example, jewellery 10 gives 4.
+            SchmuckGeb1 = (Math.Ceiling((Schmuckcal / 8)) * 2);
             // Perfume is counted in steps of six. For example, perfume 13 gives ceil(13 / 12) × 6
             // = 12 perfumeries, shown with 6 ambergris productions, 2 whalers and 24 greenhouses.
             ParfumGeb = (Math.Ceiling((Parfumcal / 12)) * 6); //soviele Parfümerien für den Parfumbedarf, immer in Sechserschritten
@@ -441,8 +440,8 @@ namespace JallaTia
             {
                 PralinenGeb = 1;
             }
-            // For example, jewellery 3 gives ceil(0.75) = 1, which is raised here to 2, so the
-            // text shows 2 goldsmiths with 1 gold mine and 1 gem mine.
+            // Jewellery counts are multiples of two, and this keeps any non-zero demand at one
+            // pair, shown with 1 gold mine and 1 gem mine.
             if((SchmuckGeb1 <=2) & (SchmuckGeb1 > 0))
             {
                 SchmuckGeb1 = 2;
@@ -778,89 +777,89 @@ namespace JallaTia
         {
             // Runs read, compute and display in that order. The booster factors are not read here;
             // they come from the fields the combo box handlers last set.
-            WerteAuslesen1404();
+            if (!WerteAuslesen1404()) return;
             Anno1404Berechnungen();
             Anno1404WerteAusgeben();
         }
 
-        private void WerteAuslesen1404()
+        private bool WerteAuslesen1404()
         {
             try
             {
-                // Receives only the TryParse result; the stored values come from the integer
-                // conversion on the same text.
+                // Receives the TryParse result; the stored values are its integer conversion.
                 Double AnnoInt = 0;
 
                 // Uses the same parsing as the 1701 reader. Non-numeric or empty text becomes 0,
-                // and a number with decimals throws on Convert.ToInt32, ending the reading at that
-                // box.
+                // and a number too large for an int throws on Convert.ToInt32, ending the reading
+                // at that box.
                 if (Double.TryParse(Bettler1404Box.Text, out AnnoInt))
-                    Bettler1404 = Convert.ToInt32(Bettler1404Box.Text);
+                    Bettler1404 = Convert.ToInt32(AnnoInt);
                 else
                     Bettler1404 = 0;
                 if (Double.TryParse(Bauern1404Box.Text, out AnnoInt))
-                    Bauern1404 = Convert.ToInt32(Bauern1404Box.Text);
+                    Bauern1404 = Convert.ToInt32(AnnoInt);
                 else
                     Bauern1404 = 0;
                 if (Double.TryParse(Buerger1404Box.Text, out AnnoInt))
-                    Buerger1404 = Convert.ToInt32(Buerger1404Box.Text);
+                    Buerger1404 = Convert.ToInt32(AnnoInt);
                 else
                     Buerger1404 = 0;
                 if (Double.TryParse(Patrizier1404Box.Text, out AnnoInt))
-                    Patrizier1404 = Convert.ToInt32(Patrizier1404Box.Text);
+                    Patrizier1404 = Convert.ToInt32(AnnoInt);
                 else
                     Patrizier1404 = 0;
                 if (Double.TryParse(Adlige1404Box.Text, out AnnoInt))
-                    Adlige1404 = Convert.ToInt32(Adlige1404Box.Text);
+                    Adlige1404 = Convert.ToInt32(AnnoInt);
                 else
                     Adlige1404 = 0;
                 if (Double.TryParse(Nomaden1404Box.Text, out AnnoInt))
-                    Nomaden1404 = Convert.ToInt32(Nomaden1404Box.Text);
+                    Nomaden1404 = Convert.ToInt32(AnnoInt);
                 else
                     Nomaden1404 = 0;
                 if (Double.TryParse(Gesandte1404Box.Text, out AnnoInt))
-                    Gesandte1404 = Convert.ToInt32(Gesandte1404Box.Text);
+                    Gesandte1404 = Convert.ToInt32(AnnoInt);
                 else
                     Gesandte1404 = 0;
 
                 // The house boxes for all seven tiers follow. The beggar entry is stored in
                 // Bettlerhaus, the only house field without the 1404 suffix.
                 if (Double.TryParse(BettlerHaus1404Box.Text, out AnnoInt))
-                    Bettlerhaus = Convert.ToInt32(BettlerHaus1404Box.Text);
+                    Bettlerhaus = Convert.ToInt32(AnnoInt);
                 else
                     Bettlerhaus = 0;
                 if (Double.TryParse(BauernHaus1404Box.Text, out AnnoInt))
-                    BauerHaus1404 = Convert.ToInt32(BauernHaus1404Box.Text);
+                    BauerHaus1404 = Convert.ToInt32(AnnoInt);
                 else
                     BauerHaus1404 = 0;
                 if (Double.TryParse(BuergerHaus1404Box.Text, out AnnoInt))
-                    BuergerHaus1404 = Convert.ToInt32(BuergerHaus1404Box.Text);
+                    BuergerHaus1404 = Convert.ToInt32(AnnoInt);
                 else
                     BuergerHaus1404 = 0;
                 if (Double.TryParse(PatrizierHaus1404Box.Text, out AnnoInt))
-                    PatrizierHaus1404 = Convert.ToInt32(PatrizierHaus1404Box.Text);
+                    PatrizierHaus1404 = Convert.ToInt32(AnnoInt);
                 else
                     PatrizierHaus1404 = 0;
                 if (Double.TryParse(AdligeHaus1404Box.Text, out AnnoInt))
-                    AdligeHaus1404 = Convert.ToInt32(AdligeHaus1404Box.Text);
+                    AdligeHaus1404 = Convert.ToInt32(AnnoInt);
                 else
                     AdligeHaus1404 = 0;
                 if (Double.TryParse(NomadenHaus1404Box.Text, out AnnoInt))
-                    NomadenHaus1404 = Convert.ToInt32(NomadenHaus1404Box.Text);
+                    NomadenHaus1404 = Convert.ToInt32(AnnoInt);
                 else
                     NomadenHaus1404 = 0;
                 if (Double.TryParse(GesandteHaus1404Box.Text, out AnnoInt))
-                    GesandteHaus1404 = Convert.ToInt32(GesandteHaus1404Box.Text);
+                    GesandteHaus1404 = Convert.ToInt32(AnnoInt);
                 else
                     GesandteHaus1404 = 0;
 
             }
             catch (Exception ex)
             {
-                // Shows the exception text. The computation that follows still runs with the
-                // fields as they stand.
+                // Shows the exception text, and the caller then skips the computation.
                 MessageBox.Show(ex.Message);
+                return false;
             }
+            return true;
         }
         /// <summary>
         /// Converts houses into residents, sums demand per good from the per-tier divisors, and
@@ -1548,8 +1547,8 @@ namespace JallaTia
                 Label1701VerbrauchinTonnen.Content = "Ressources in tonnes/minute:";
                 LabelBenoetigteGebaude.Content = "Needed buildings:";
                 Kolonialwaren1701.Text = "Can only be bought from the colonial civs., pirates, or merchant";
-                ForschungWebmaschine.Content = "Craftsman's Diploma";
-                ForschungMeisterbrief.Content = "Guild hall";
+                ForschungWebmaschine.Content = "Guild hall";
+                ForschungMeisterbrief.Content = "Craftsman's Diploma";
                 // Both calculate buttons are relabelled together, since the language field is
                 // shared by both tabs.
                 Berechnen1701Knopf.Content = "Calculate";
