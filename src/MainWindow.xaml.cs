@@ -12,15 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Runtime.CompilerServices;
-using System.Diagnostics.Contracts;
 using System.Diagnostics;
-using System.Collections.Concurrent;
-using System.Windows.Documents;
-using static System.Windows.Threading.DispatcherTimer;
-using System.Windows.Controls.Primitives;
-using static System.Windows.Media.Imaging.ColorConvertedBitmap;
-using System.Net.Security;
 
 
 
