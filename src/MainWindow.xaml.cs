@@ -507,7 +507,7 @@ namespace JallaTia
             if(EngmaschigesFischernetz.SelectedItem != null)
             if(EngmaschigesFischernetz_Prozent != null)
                 {
-                    EngmaschigeFischernetze = (double)EngmaschigesFischernetz.SelectedIndex;
+                    EngmaschigeFischernetze = EngmaschigesFischernetz.SelectedIndex;
                     EngmaschigesFischernetz_Prozent.Text = string.Format("{0}%", (EngmaschigesFischernetz.SelectedIndex * 25));
                     Fischbonus1404 = (1 - (0.25 * EngmaschigeFischernetze));
                 }
@@ -519,7 +519,7 @@ namespace JallaTia
             // so spice demand becomes 0 on the next calculation.
             if (EiserneErdharke_Prozent != null)
             {
-                EiserneErdharken = (double)EiserneErdharke.SelectedIndex;
+                EiserneErdharken = EiserneErdharke.SelectedIndex;
                 EiserneErdharke_Prozent.Text = string.Format("{0}%", (EiserneErdharke.SelectedIndex * 25));
                 Gewuerzebonus1404 = (1 - (0.25 * EiserneErdharken));
             }
@@ -533,7 +533,7 @@ namespace JallaTia
             if (GrosserHolzBackofen.SelectedItem != null)
             if (GrosserHolzBackofen_Prozent != null)
                 {
-                    GrosseHolzBackoefen = (double)GrosserHolzBackofen.SelectedIndex;
+                    GrosseHolzBackoefen = GrosserHolzBackofen.SelectedIndex;
                     GrosserHolzBackofen_Prozent.Text = string.Format("{0}%", (GrosserHolzBackofen.SelectedIndex * 25));
                     Brotbonus1404 = (1 - (0.25 * GrosseHolzBackoefen));
                 }
@@ -545,7 +545,7 @@ namespace JallaTia
             // Meat factor. For example, index 2 shows 50% and halves meat demand.
             if (ScharfesSchlachtermesser_Prozent != null)
             {
-                ScharfeSchlachtermesser = (double)ScharfesSchlachtermesser.SelectedIndex;
+                ScharfeSchlachtermesser = ScharfesSchlachtermesser.SelectedIndex;
                 ScharfesSchlachtermesser_Prozent.Text = string.Format("{0}%", (ScharfesSchlachtermesser.SelectedIndex * 25));
                 Fleischbonus1404 = (1 - (0.25 * ScharfeSchlachtermesser));
 
@@ -558,7 +558,7 @@ namespace JallaTia
             // Cider factor. Index 1 gives 0.75, so a cider demand of 4.0 chains becomes 3.0.
             if (HoelzerneMostpresse_Prozent != null)
             {
-                HoelzerneMostpressen = (double)HoelzerneMostpresse.SelectedIndex;
+                HoelzerneMostpressen = HoelzerneMostpresse.SelectedIndex;
                 HoelzerneMostpresse_Prozent.Text = string.Format("{0}%", (HoelzerneMostpresse.SelectedIndex * 25));
                 Mostbonus1404 = (1 - (0.25 * HoelzerneMostpressen));
             }
@@ -571,7 +571,7 @@ namespace JallaTia
             // noblemen.
             if (KupfernerSudkessel_Prozent != null)
             {
-                KupferneSudkessel = (double)KupfernerSudkessel.SelectedIndex;
+                KupferneSudkessel = KupfernerSudkessel.SelectedIndex;
                 KupfernerSudkessel_Prozent.Text = string.Format("{0}%", (KupfernerSudkessel.SelectedIndex * 25));
                 Bierbonus1404 = (1 - (0.25 * KupferneSudkessel));
             }
@@ -584,7 +584,7 @@ namespace JallaTia
             // while there are none.
             if (GrosserWeinkessel_Prozent != null)
             {
-                GrosseWeinkessel = (double)GrosserWeinkessel.SelectedIndex;
+                GrosseWeinkessel = GrosserWeinkessel.SelectedIndex;
                 GrosserWeinkessel_Prozent.Text = string.Format("{0}%", (GrosserWeinkessel.SelectedIndex * 25));
                 Weinbonus1404 = (1 - (0.25 * GrosseWeinkessel));
             }
@@ -596,7 +596,7 @@ namespace JallaTia
             // Linen garment factor, applied to demand from citizens, patricians and noblemen.
             if (HoelzernerWebstuhl_Prozent != null)
             {
-                HoelzerneWebstuehle = (double)HoelzernerWebstuhl.SelectedIndex;
+                HoelzerneWebstuehle = HoelzernerWebstuhl.SelectedIndex;
                 // Formats the stored double count rather than the index, which prints the same
                 // whole percentage because the count is a whole number.
                 HoelzernerWebstuhl_Prozent.Text = string.Format("{0}%", (HoelzerneWebstuehle * 25));
@@ -610,7 +610,7 @@ namespace JallaTia
             // Leather jerkin factor. For example, index 2 turns a demand of 1.5 into 0.75 chains.
             if (HoelzernerGerbebottich_Prozent != null)
             {
-                HoelzerneGerbebottiche = (double)HoelzernerGerbebottich.SelectedIndex;
+                HoelzerneGerbebottiche = HoelzernerGerbebottich.SelectedIndex;
                 HoelzernerGerbebottich_Prozent.Text = string.Format("{0}%", (HoelzernerGerbebottich.SelectedIndex * 25));
                 Lederwaemserbonus1404 = (1 - (0.25 * HoelzerneGerbebottiche));
             }
@@ -622,7 +622,7 @@ namespace JallaTia
             // Fur coat factor, the only multiplier on noblemen's fur demand.
             if (SpitzesKuerschnermesser_Prozent != null)
             {
-                SpitzeKuerschnermesser = (double)SpitzesKuerschnermesser.SelectedIndex;
+                SpitzeKuerschnermesser = SpitzesKuerschnermesser.SelectedIndex;
                 SpitzesKuerschnermesser_Prozent.Text = string.Format("{0}%", (SpitzesKuerschnermesser.SelectedIndex * 25));
                 Pelzmaentelbonus1404 = (1-(0.25 * SpitzeKuerschnermesser));
             }
@@ -634,7 +634,7 @@ namespace JallaTia
             // Brocade robe factor. Index 3 leaves a quarter of the demand.
             if (GlaeserneHandspindel_Prozent != null)
             {
-                GlaeserneHandspindeln = (double)GlaeserneHandspindel.SelectedIndex;
+                GlaeserneHandspindeln = GlaeserneHandspindel.SelectedIndex;
                 GlaeserneHandspindel_Prozent.Text = string.Format("{0}%", (GlaeserneHandspindel.SelectedIndex * 25));
                 Brokatgewaenderbonus1404 = (1 - (0.25 * GlaeserneHandspindeln));
             }
@@ -646,10 +646,8 @@ namespace JallaTia
             // Book factor, which scales demand from patricians and noblemen.
             if (BeweglicheLettern_Prozent != null)
             {
-                BeweglicheLetternMenge = (double)BeweglicheLettern.SelectedIndex;
-                // Casting to double before multiplying gives the same text as the integer form;
-                // for example, index 1 shows 25%.
-                BeweglicheLettern_Prozent.Text = string.Format("{0}%", (double)BeweglicheLettern.SelectedIndex * 25);
+                BeweglicheLetternMenge = BeweglicheLettern.SelectedIndex;
+                BeweglicheLettern_Prozent.Text = string.Format("{0}%", (BeweglicheLettern.SelectedIndex * 25));
                 Buecherbonus1404 = (1 - (0.25 * BeweglicheLetternMenge));
             }
         }
@@ -661,7 +659,7 @@ namespace JallaTia
             // noblemen.
             if (FiligraneZange_Prozent != null)
             {
-                FiligraneZangen = (double)FiligraneZange.SelectedIndex;
+                FiligraneZangen = FiligraneZange.SelectedIndex;
                 FiligraneZange_Prozent.Text = string.Format("{0}%", (FiligraneZange.SelectedIndex * 25));
                 Kerzenleuchterbonus1404 = (1 - (0.25 * FiligraneZangen));
             }
@@ -673,7 +671,7 @@ namespace JallaTia
             // Glasses factor, applied to noblemen's demand.
             if (GehaerterterSchleifstein_Prozent != null)
             {
-                GehaerteteSchleifsteine = (double)GehaerterterSchleifstein.SelectedIndex;
+                GehaerteteSchleifsteine = GehaerterterSchleifstein.SelectedIndex;
                 GehaerterterSchleifstein_Prozent.Text = string.Format("{0}%", (GehaerterterSchleifstein.SelectedIndex * 25));
                 Brillenbonus1404 = (1 - (0.25 * GehaerteteSchleifsteine));
             }
@@ -685,7 +683,7 @@ namespace JallaTia
             // Date factor, the first of the orient goods, which depend only on nomads and envoys.
             if (GrosserWeidekorb_Prozent != null)
             {
-                GrosseWeidekoerbe = (double)GrosserWeidekorb.SelectedIndex;
+                GrosseWeidekoerbe = GrosserWeidekorb.SelectedIndex;
                 GrosserWeidekorb_Prozent.Text = string.Format("{0}%", (GrosserWeidekorb.SelectedIndex * 25));
                 Dattelbonus1404 = (1 - (0.25 * GrosseWeidekoerbe));
             }
@@ -697,7 +695,7 @@ namespace JallaTia
             // Milk factor. For example, index 2 turns a milk demand of 2.0 into 1.0.
             if (HoelzernerMelkschemel_Prozent != null)
             {
-                HoelzerneMelkschemelMenge = (double)HoelzernerMelkschemel.SelectedIndex;
+                HoelzerneMelkschemelMenge = HoelzernerMelkschemel.SelectedIndex;
                 HoelzernerMelkschemel_Prozent.Text = string.Format("{0}%", (HoelzernerMelkschemel.SelectedIndex * 25));
                 Milchbonus1404 = (1 - (0.25 * HoelzerneMelkschemelMenge));
             }
@@ -709,7 +707,7 @@ namespace JallaTia
             // Carpet factor, applied to demand from both orient tiers.
             if (EiserneKnuepfnadel_Prozent != null)
             {
-                EiserneKnuepfnadeln = (double)EiserneKnuepfnadel.SelectedIndex;
+                EiserneKnuepfnadeln = EiserneKnuepfnadel.SelectedIndex;
                 EiserneKnuepfnadel_Prozent.Text = string.Format("{0}%", (EiserneKnuepfnadel.SelectedIndex * 25));
                 Teppichbonus1404 = (1 - (0.25 * EiserneKnuepfnadeln));
             }
@@ -721,7 +719,7 @@ namespace JallaTia
             // Coffee factor. Coffee demand comes only from envoys.
             if (EiserneRoestpfanne_Prozent != null)
             {
-                EiserneRoestpfannen = (double)EiserneRoestpfanne.SelectedIndex;
+                EiserneRoestpfannen = EiserneRoestpfanne.SelectedIndex;
                 EiserneRoestpfanne_Prozent.Text = string.Format("{0}%", (EiserneRoestpfanne.SelectedIndex * 25));
                 Kaffeebonus1404 = (1 - (0.25 * EiserneRoestpfannen));
             }
@@ -733,7 +731,7 @@ namespace JallaTia
             // Pearl necklace factor, applied to envoys' demand.
             if (KleinerSchmiedehammer_Prozent != null)
             {
-                KleineSchmiedehaemmer = (double)KleinerSchmiedehammer.SelectedIndex;
+                KleineSchmiedehaemmer = KleinerSchmiedehammer.SelectedIndex;
                 KleinerSchmiedehammer_Prozent.Text = string.Format("{0}%", (KleinerSchmiedehammer.SelectedIndex * 25));
                 Perlenkettenbonus1404 = (1 - (0.25 * KleineSchmiedehaemmer));
             }
@@ -745,7 +743,7 @@ namespace JallaTia
             // Rose water factor, applied to envoys' demand.
             if (GlaesernePhiolen_Prozent != null)
             {
-                GlaesernePhiolenMenge = (double)GlaesernePhiolen.SelectedIndex;
+                GlaesernePhiolenMenge = GlaesernePhiolen.SelectedIndex;
                 GlaesernePhiolen_Prozent.Text = string.Format("{0}%", (GlaesernePhiolen.SelectedIndex * 25));
                 Rosenwasserbonus1404 = (1 - (0.25 * GlaesernePhiolenMenge));
             }
@@ -758,7 +756,7 @@ namespace JallaTia
             // shown results change on the next press of the 1404 button.
             if (HoelzerneRuehrkellen_Prozent != null)
             {
-                HoelzerneRuehrkellenMenge = (double)HoelzerneRuehrkellen.SelectedIndex;
+                HoelzerneRuehrkellenMenge = HoelzerneRuehrkellen.SelectedIndex;
                 HoelzerneRuehrkellen_Prozent.Text = string.Format("{0}%", (HoelzerneRuehrkellen.SelectedIndex * 25));
                 Marzipanbonus1404 = (1 - (0.25 * HoelzerneRuehrkellenMenge));
 
@@ -904,27 +902,27 @@ namespace JallaTia
 
             // Each demand is multiplied by the booster factor of its own good. For example, fish
             // 2.0 with two fishing-net items gives 2.0 × 0.5 = 1.0 chain.
-            Fisch1404 = (double)Fisch1404 * Fischbonus1404;
-            Gewuerze1404 = (double)Gewuerze1404 * Gewuerzebonus1404;
-            Brot1404 = (double)Brot1404 * Brotbonus1404;
-            Fleisch1404 = (double)Fleisch1404 * Fleischbonus1404;
-            Most1404 = (double)Most1404 * Mostbonus1404;
-            Bier1404 = (double)Bier1404 * Bierbonus1404;
-            Wein1404 = (double)Wein1404 * Weinbonus1404;
-            Leinenkutten1404 = (double)Leinenkutten1404 * Leinenkuttenbonus1404;
-            Lederwaemser1404 = (double)Lederwaemser1404 * Lederwaemserbonus1404;
-            Pelzmaentel1404 = (double)Pelzmaentel1404 * Pelzmaentelbonus1404;
-            Brokatgewaender1404 = (double)Brokatgewaender1404 * Brokatgewaenderbonus1404;
-            Buecher1404 = (double)Buecher1404 * Buecherbonus1404;
-            Brillen1404 = (double)Brillen1404 * Brillenbonus1404;
-            Datteln1404 = (double)Datteln1404 * Dattelbonus1404;
-            Milch1404 = (double)Milch1404 * Milchbonus1404;
-            Teppiche1404 = (double)Teppiche1404 * Teppichbonus1404;
-            Kaffee1404 = (double)Kaffee1404 * Kaffeebonus1404;
-            Perlenketten1404 = (double)Perlenketten1404 * Perlenkettenbonus1404;
-            Rosenwasser1404 = (double)Rosenwasser1404 * Rosenwasserbonus1404;
-            Marzipan1404 = (double)Marzipan1404 * Marzipanbonus1404;
-            Kerzenleuchter1404 = (double)Kerzenleuchter1404 * Kerzenleuchterbonus1404;
+            Fisch1404 = Fisch1404 * Fischbonus1404;
+            Gewuerze1404 = Gewuerze1404 * Gewuerzebonus1404;
+            Brot1404 = Brot1404 * Brotbonus1404;
+            Fleisch1404 = Fleisch1404 * Fleischbonus1404;
+            Most1404 = Most1404 * Mostbonus1404;
+            Bier1404 = Bier1404 * Bierbonus1404;
+            Wein1404 = Wein1404 * Weinbonus1404;
+            Leinenkutten1404 = Leinenkutten1404 * Leinenkuttenbonus1404;
+            Lederwaemser1404 = Lederwaemser1404 * Lederwaemserbonus1404;
+            Pelzmaentel1404 = Pelzmaentel1404 * Pelzmaentelbonus1404;
+            Brokatgewaender1404 = Brokatgewaender1404 * Brokatgewaenderbonus1404;
+            Buecher1404 = Buecher1404 * Buecherbonus1404;
+            Brillen1404 = Brillen1404 * Brillenbonus1404;
+            Datteln1404 = Datteln1404 * Dattelbonus1404;
+            Milch1404 = Milch1404 * Milchbonus1404;
+            Teppiche1404 = Teppiche1404 * Teppichbonus1404;
+            Kaffee1404 = Kaffee1404 * Kaffeebonus1404;
+            Perlenketten1404 = Perlenketten1404 * Perlenkettenbonus1404;
+            Rosenwasser1404 = Rosenwasser1404 * Rosenwasserbonus1404;
+            Marzipan1404 = Marzipan1404 * Marzipanbonus1404;
+            Kerzenleuchter1404 = Kerzenleuchter1404 * Kerzenleuchterbonus1404;
         }
         /// <summary>
         /// Writes each good's rounded-up chain count, load bar and percentage, then adjusts bars
