@@ -213,40 +213,40 @@ namespace JallaTia
             try
             {
                 // Receives the TryParse result, which the integer conversion then rounds.
-                Double AnnoInt = 0;
+                Double Eingabewert = 0;
 
-                if (Double.TryParse(Pioniere1701Box.Text, out AnnoInt))
-                { Pioniere1701 = Convert.ToInt32(AnnoInt); }          //Einwohnereingabe in die Variablen Pioniere, Siedler, Bürger, Kaufleute und Aristokraten
+                if (Double.TryParse(Pioniere1701Box.Text, out Eingabewert))
+                { Pioniere1701 = Convert.ToInt32(Eingabewert); }          //Einwohnereingabe in die Variablen Pioniere, Siedler, Bürger, Kaufleute und Aristokraten
                 else{ Pioniere1701 = 0; }
-                if (Double.TryParse(Siedler1701Box.Text, out AnnoInt))
-                { Siedler1701 = Convert.ToInt32(AnnoInt); }
+                if (Double.TryParse(Siedler1701Box.Text, out Eingabewert))
+                { Siedler1701 = Convert.ToInt32(Eingabewert); }
                 else { Siedler1701 = 0; }
-                if (Double.TryParse(Buerger1701Box.Text, out AnnoInt))
-                { Buerger1701 = Convert.ToInt32(AnnoInt); }
+                if (Double.TryParse(Buerger1701Box.Text, out Eingabewert))
+                { Buerger1701 = Convert.ToInt32(Eingabewert); }
                 else { Buerger1701 = 0; }
-                if (Double.TryParse(Kaufleute1701Box.Text, out AnnoInt))
-                { Kaufleute1701 = Convert.ToInt32(AnnoInt); }
+                if (Double.TryParse(Kaufleute1701Box.Text, out Eingabewert))
+                { Kaufleute1701 = Convert.ToInt32(Eingabewert); }
                 else { Kaufleute1701 = 0; }
-                if (Double.TryParse(Aristokraten1701Box.Text, out AnnoInt))
-                { Aristokraten1701 = Convert.ToInt32(AnnoInt); }
+                if (Double.TryParse(Aristokraten1701Box.Text, out Eingabewert))
+                { Aristokraten1701 = Convert.ToInt32(Eingabewert); }
                 else { Aristokraten1701 = 0; }
 
                 // The house column is read with the same check-then-convert pattern as the
                 // resident column above.
-                if (Double.TryParse(PioniereHaus1701Box.Text, out AnnoInt))
-                { Pionierhaus1701 = Convert.ToInt32(AnnoInt); }          //Haus eingabe in die Variablen Pionierhaus, Siedlerhaus, Buergerhaus, kaufleutehaus und Aristokratenhaus
+                if (Double.TryParse(PioniereHaus1701Box.Text, out Eingabewert))
+                { Pionierhaus1701 = Convert.ToInt32(Eingabewert); }          //Haus eingabe in die Variablen Pionierhaus, Siedlerhaus, Buergerhaus, kaufleutehaus und Aristokratenhaus
                 else { Pionierhaus1701 = 0; }
-                if (Double.TryParse(SiedlerHaus1701Box.Text, out AnnoInt))
-                { Siedlerhaus1701 = Convert.ToInt32(AnnoInt); }
+                if (Double.TryParse(SiedlerHaus1701Box.Text, out Eingabewert))
+                { Siedlerhaus1701 = Convert.ToInt32(Eingabewert); }
                 else { Siedlerhaus1701 = 0; }
-                if (Double.TryParse(BuergerHaus1701Box.Text, out AnnoInt))
-                { Buergerhaus1701 = Convert.ToInt32(AnnoInt); }
+                if (Double.TryParse(BuergerHaus1701Box.Text, out Eingabewert))
+                { Buergerhaus1701 = Convert.ToInt32(Eingabewert); }
                 else { Buergerhaus1701 = 0; }
-                if (Double.TryParse(KaufleuteHaus1701Box.Text, out AnnoInt))
-                { Kaufleutehaus1701 = Convert.ToInt32(AnnoInt); }
+                if (Double.TryParse(KaufleuteHaus1701Box.Text, out Eingabewert))
+                { Kaufleutehaus1701 = Convert.ToInt32(Eingabewert); }
                 else { Kaufleutehaus1701 = 0; }
-                if (Double.TryParse(AristokratenHaus1701Box.Text, out AnnoInt))
-                { Aristokratenhaus1701 = Convert.ToInt32(AnnoInt); }
+                if (Double.TryParse(AristokratenHaus1701Box.Text, out Eingabewert))
+                { Aristokratenhaus1701 = Convert.ToInt32(Eingabewert); }
                 else { Aristokratenhaus1701 = 0; }
             }
             catch (Exception ex)
@@ -777,68 +777,68 @@ namespace JallaTia
             try
             {
                 // Receives the TryParse result; the stored values are its integer conversion.
-                Double AnnoInt = 0;
+                Double Eingabewert = 0;
 
                 // Uses the same parsing as the 1701 reader. Non-numeric or empty text becomes 0,
                 // and a number too large for an int throws on Convert.ToInt32, ending the reading
                 // at that box.
-                if (Double.TryParse(Bettler1404Box.Text, out AnnoInt))
-                    Bettler1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(Bettler1404Box.Text, out Eingabewert))
+                    Bettler1404 = Convert.ToInt32(Eingabewert);
                 else
                     Bettler1404 = 0;
-                if (Double.TryParse(Bauern1404Box.Text, out AnnoInt))
-                    Bauern1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(Bauern1404Box.Text, out Eingabewert))
+                    Bauern1404 = Convert.ToInt32(Eingabewert);
                 else
                     Bauern1404 = 0;
-                if (Double.TryParse(Buerger1404Box.Text, out AnnoInt))
-                    Buerger1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(Buerger1404Box.Text, out Eingabewert))
+                    Buerger1404 = Convert.ToInt32(Eingabewert);
                 else
                     Buerger1404 = 0;
-                if (Double.TryParse(Patrizier1404Box.Text, out AnnoInt))
-                    Patrizier1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(Patrizier1404Box.Text, out Eingabewert))
+                    Patrizier1404 = Convert.ToInt32(Eingabewert);
                 else
                     Patrizier1404 = 0;
-                if (Double.TryParse(Adlige1404Box.Text, out AnnoInt))
-                    Adlige1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(Adlige1404Box.Text, out Eingabewert))
+                    Adlige1404 = Convert.ToInt32(Eingabewert);
                 else
                     Adlige1404 = 0;
-                if (Double.TryParse(Nomaden1404Box.Text, out AnnoInt))
-                    Nomaden1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(Nomaden1404Box.Text, out Eingabewert))
+                    Nomaden1404 = Convert.ToInt32(Eingabewert);
                 else
                     Nomaden1404 = 0;
-                if (Double.TryParse(Gesandte1404Box.Text, out AnnoInt))
-                    Gesandte1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(Gesandte1404Box.Text, out Eingabewert))
+                    Gesandte1404 = Convert.ToInt32(Eingabewert);
                 else
                     Gesandte1404 = 0;
 
                 // The house boxes for all seven tiers follow. The beggar entry is stored in
                 // Bettlerhaus, the only house field without the 1404 suffix.
-                if (Double.TryParse(BettlerHaus1404Box.Text, out AnnoInt))
-                    Bettlerhaus = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(BettlerHaus1404Box.Text, out Eingabewert))
+                    Bettlerhaus = Convert.ToInt32(Eingabewert);
                 else
                     Bettlerhaus = 0;
-                if (Double.TryParse(BauernHaus1404Box.Text, out AnnoInt))
-                    BauerHaus1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(BauernHaus1404Box.Text, out Eingabewert))
+                    BauerHaus1404 = Convert.ToInt32(Eingabewert);
                 else
                     BauerHaus1404 = 0;
-                if (Double.TryParse(BuergerHaus1404Box.Text, out AnnoInt))
-                    BuergerHaus1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(BuergerHaus1404Box.Text, out Eingabewert))
+                    BuergerHaus1404 = Convert.ToInt32(Eingabewert);
                 else
                     BuergerHaus1404 = 0;
-                if (Double.TryParse(PatrizierHaus1404Box.Text, out AnnoInt))
-                    PatrizierHaus1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(PatrizierHaus1404Box.Text, out Eingabewert))
+                    PatrizierHaus1404 = Convert.ToInt32(Eingabewert);
                 else
                     PatrizierHaus1404 = 0;
-                if (Double.TryParse(AdligeHaus1404Box.Text, out AnnoInt))
-                    AdligeHaus1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(AdligeHaus1404Box.Text, out Eingabewert))
+                    AdligeHaus1404 = Convert.ToInt32(Eingabewert);
                 else
                     AdligeHaus1404 = 0;
-                if (Double.TryParse(NomadenHaus1404Box.Text, out AnnoInt))
-                    NomadenHaus1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(NomadenHaus1404Box.Text, out Eingabewert))
+                    NomadenHaus1404 = Convert.ToInt32(Eingabewert);
                 else
                     NomadenHaus1404 = 0;
-                if (Double.TryParse(GesandteHaus1404Box.Text, out AnnoInt))
-                    GesandteHaus1404 = Convert.ToInt32(AnnoInt);
+                if (Double.TryParse(GesandteHaus1404Box.Text, out Eingabewert))
+                    GesandteHaus1404 = Convert.ToInt32(Eingabewert);
                 else
                     GesandteHaus1404 = 0;
 
